@@ -56,8 +56,7 @@ public static class MyWebDriverExtensions
     [Obfuscation(Feature = "Virtualization")]
     public static IWebElement FindExistElement(this IWebElement element, By by)
     {
-        var any = element.FindElements(by).Count > 0;
-        if (any)
+        if (element.FindElements(by).Count > 0)
             return element.FindElement(by);
         // The cast requires the element to derive from WebElement to reach its driver.
         return new EmptyWebElement(((WebElement)element).WrappedDriver);
@@ -66,8 +65,7 @@ public static class MyWebDriverExtensions
     [Obfuscation(Feature = "Virtualization")]
     public static IWebElement FindExistElement(this IWebDriver webDriver, By by)
     {
-        var any = webDriver.IsExist(by);
-        if (any)
+        if (webDriver.IsExist(by))
             return webDriver.FindElement(by);
         return new EmptyWebElement(webDriver);
     }
